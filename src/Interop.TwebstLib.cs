@@ -46,6 +46,39 @@ namespace TwebstLib {
     }
     
     /// <summary>
+    /// The engine's dispatch-only source interface; its IID is the one that
+    /// _ICoreEvents_EventProvider hands to FindConnectionPoint.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("BCEC3689-8C96-4EA2-9A49-BCF09CC0306C")]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
+    public interface _ICoreEvents {
+        
+        [MethodImplAttribute(MethodImplOptions.InternalCall)]
+        [DispIdAttribute(1)]
+        void CancelRequest([InAttribute()] [OutAttribute()] ref bool a);
+    }
+    
+    /// <summary>
+    /// Handler of the engine's cancel query; whatever it assigns to a is the answer.
+    /// </summary>
+    [ComVisibleAttribute(false)]
+    public delegate void _ICoreEvents_CancelRequestEventHandler(out bool a);
+    
+    /// <summary>
+    /// The managed face of _ICoreEvents; subscribing on the engine object makes the runtime create
+    /// the _ICoreEvents_EventProvider that this attribute names.
+    /// </summary>
+    [ComEventInterfaceAttribute(typeof(_ICoreEvents), typeof(_ICoreEvents_EventProvider))]
+    [ComVisibleAttribute(false)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FHidden)]
+    public interface _ICoreEvents_Event {
+        
+        event _ICoreEvents_CancelRequestEventHandler CancelRequest;
+    }
+    
+    /// <summary>
     /// The GUID and the DispIds must match the engine's type library exactly; late-bound callers
     /// resolve members by DispId, so renumbering or reordering here breaks them.
     /// </summary>
@@ -428,5 +461,34 @@ namespace TwebstLib {
             [DispIdAttribute(2)]
             get;
         }
+    }
+    
+    /// <summary>
+    /// A frame, as the browser and the core hand it back; no line calls a member of it, so none is
+    /// declared. This IID and those of IFrameList, IFrameVba, IFrameListVba and IElementVba are
+    /// placeholders that must be set to the engine's own before use against it.
+    /// </summary>
+    [ComImportAttribute()]
+    [GuidAttribute("13DFA57E-BEBD-48C5-BA9C-5B4773DD392A")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IFrame {
+    }
+    
+    [ComImportAttribute()]
+    [GuidAttribute("98ABFB22-624B-47A9-98E3-8B2BC068F588")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IFrameList {
+    }
+    
+    [ComImportAttribute()]
+    [GuidAttribute("3FC21160-5751-46AD-9007-FAFF9A4CDD8E")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IFrameVba : TwebstLib.IFrame {
+    }
+    
+    [ComImportAttribute()]
+    [GuidAttribute("E4C50D8D-B1C6-497D-8A26-48C309EC34F4")]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IFrameListVba {
     }
 }

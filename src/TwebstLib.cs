@@ -198,4 +198,14 @@ namespace TwebstLib
         [DispId(2)]
         ICoreVba coreVba { [return: MarshalAs(UnmanagedType.Interface)] [DispId(2), MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
+
+    /// <summary>
+    /// Element for scripting-friendly callers; no line calls a member of it, so none is declared.
+    /// Its IID is a placeholder that must be set to the engine's own before use against it.
+    /// </summary>
+    [Guid("1FBB0170-4EA6-465E-88AF-7DF820A1947F"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
+    [ComImport]
+    public interface IElementVba : IElement
+    {
+    }
 }

@@ -116,5 +116,24 @@ namespace TwebstLib {
             // collector.
             System.GC.SuppressFinalize(this);
         }
+
+        // 
+        // Disconnects every sink still advised and releases the connection point; no exception
+        // leaves it, since it also runs on the finalizer thread.
+        // 
+        ~_ICoreEvents_EventProvider() {
+            lock (this) {
+                try {
+                    if (m_ConnectionPoint != null) {
+                        foreach (_ICoreEvents_SinkHelper EventSink in m_aEventSinkHelpers) {
+                            m_ConnectionPoint.Unadvise(EventSink.m_dwCookie);
+                        }
+                        Marshal.ReleaseComObject(m_ConnectionPoint);
+                    }
+                }
+                catch (System.Exception) {
+                }
+            }
+        }
     }
 }

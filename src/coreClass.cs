@@ -131,5 +131,11 @@ namespace TwebstLib
 		[return: MarshalAs(UnmanagedType.Interface)]
 		[DispId(36)]
 		public virtual extern IBrowser FindHostedBrowser([In] params object[] pVarArgs);
+
+		/// <summary>
+		/// The engine's CancelRequest, raised through its _ICoreEvents connection point.
+		/// </summary>
+		[method: MethodImpl(MethodImplOptions.InternalCall)]
+		public virtual extern event _ICoreEvents_CancelRequestEventHandler CancelRequest;
 	}
 }

@@ -107,4 +107,14 @@ namespace TwebstLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24), TypeLibFunc(0x40)]
         IBrowser FindHostedBrowser([In] params object[] pVarArgs);
     }
+
+    /// <summary>
+    /// The engine object as callers name it: ICore with the CancelRequest event. CoClass makes
+    /// new core() create a coreClass; the GUID is that of ICore, coreClass's default interface.
+    /// </summary>
+    [Guid("61273025-3E37-4FE7-AF81-D2785541D39A"), CoClass(typeof(coreClass))]
+    [ComImport]
+    public interface core : ICore, _ICoreEvents_Event
+    {
+    }
 }
