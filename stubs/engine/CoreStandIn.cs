@@ -23,7 +23,7 @@ namespace TwebstLib.Stubs
         /// </summary>
         public bool RaiseCancelRequest(bool cancel)
         {
-            foreach (_ICoreEvents sink in new List<_ICoreEvents>(sinks.Values))
+            foreach (_ICoreEvents sink in sinks.Values)
             {
                 sink.CancelRequest(ref cancel);
             }
