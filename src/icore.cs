@@ -26,6 +26,33 @@ namespace TwebstLib
         IBrowserList FindAllBrowsers([In] params object[] pVarArgs);
 
         /// <summary>
+        /// The settings and error codes sit between the methods in the order of the engine's vtable,
+        /// which ICoreVba repeats; a member left out here shifts every call after it.
+        /// </summary>
+        [DispId(4)]
+        uint searchTimeout { [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(4), MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(5)]
+        uint loadTimeout { [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(5), MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(6)]
+        int lastError { [DispId(6), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(7)]
+        bool loadTimeoutIsError { [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(7), MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(8)]
+        bool useRegExp { [DispId(8), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(8), MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(9)]
+        int OK_ERROR { [DispId(9), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(10)]
+        int FAIL_ERROR { [DispId(10), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(11)]
+        int INVALID_ARG_ERROR { [DispId(11), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(12)]
+        int LOAD_TIMEOUT_ERROR { [DispId(12), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(14)]
+        int INDEX_OUT_OF_BOUND_ERROR { [DispId(14), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(15)]
+        int BROWSER_CONNECTION_LOST_ERROR { [DispId(15), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        /// <summary>
         /// Wraps an existing mshtml window so frame searches can start from a window the caller
         /// already holds.
         /// </summary>
@@ -37,13 +64,22 @@ namespace TwebstLib
         [return: MarshalAs(UnmanagedType.Interface)]
         IElement AttachToNativeElement([In, MarshalAs(UnmanagedType.Interface)] IHTMLElement pHtmlElement);
 
+        [DispId(0x12)]
+        bool useHardwareInputEvents { [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(0x12), MethodImpl(MethodImplOptions.InternalCall)] set; }
+
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x13)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IBrowser StartHiddenBrowser([MarshalAs(UnmanagedType.BStr), In] string bstrUrl);
 
+        [DispId(20)]
+        int INVALID_OPERATION_ERROR { [DispId(20), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(0x15), MethodImpl(MethodImplOptions.InternalCall)]
         IBrowser AttachToNativeBrowser([In, MarshalAs(UnmanagedType.Interface)] IWebBrowser2 pWebBrowser);
+
+        [DispId(0x16)]
+        int NOT_FOUND_ERROR { [DispId(0x16), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         /// <summary>
         /// Reset is declared void; any failure arrives as a COM exception rather than a return
@@ -51,6 +87,15 @@ namespace TwebstLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x17)]
         void Reset();
+
+        [DispId(0x18)]
+        string IEVersion { [return: MarshalAs(UnmanagedType.BStr)] [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x19)]
+        string productVersion { [return: MarshalAs(UnmanagedType.BStr)] [DispId(0x19), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x1a)]
+        string productName { [return: MarshalAs(UnmanagedType.BStr)] [DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x1b)]
+        IBrowser foregroundBrowser { [return: MarshalAs(UnmanagedType.Interface)] [DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall)] get; }
 
         /// <summary>
         /// nWnd is a window handle passed as a 32-bit int, so handles are truncated to int width on
@@ -85,11 +130,23 @@ namespace TwebstLib
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x23)]
         IHTMLDocument2 NativeWindowToNativeDocument([In, MarshalAs(UnmanagedType.Interface)] IHTMLWindow2 pWindow);
 
+        [DispId(0x27)]
+        bool isRegistered { [DispId(0x27), MethodImpl(MethodImplOptions.InternalCall)] get; }
+
         /// <summary>
         /// Hidden in the type library; both arguments are passed as BStr strings.
         /// </summary>
         [DispId(0x2a), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)]
         void Register([MarshalAs(UnmanagedType.BStr), In] string bstrRegTo, [MarshalAs(UnmanagedType.BStr), In] string bstrRegCode);
+
+        [DispId(40)]
+        string registeredTo { [return: MarshalAs(UnmanagedType.BStr)] [DispId(40), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x29)]
+        string registrationCode { [return: MarshalAs(UnmanagedType.BStr)] [DispId(0x29), MethodImpl(MethodImplOptions.InternalCall)] get; }
+        [DispId(0x2b)]
+        bool closeBrowserPopups { [DispId(0x2b), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(0x2b), MethodImpl(MethodImplOptions.InternalCall)] set; }
+        [DispId(0x26)]
+        bool asyncHtmlEvents { [DispId(0x26), MethodImpl(MethodImplOptions.InternalCall)] get; [param: In] [DispId(0x26), MethodImpl(MethodImplOptions.InternalCall)] set; }
 
         /// <summary>
         /// Attaches by process id or thread id; these, like FindHostedBrowser, are hidden type
@@ -106,6 +163,9 @@ namespace TwebstLib
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24), TypeLibFunc(0x40)]
         IBrowser FindHostedBrowser([In] params object[] pVarArgs);
+
+        [DispId(0x25)]
+        bool useWildcards { [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)] get; [param: In] [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)] set; }
     }
 
     /// <summary>

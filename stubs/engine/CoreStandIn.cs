@@ -101,5 +101,29 @@ namespace TwebstLib.Stubs
         public IBrowser AttachToPID(int nPid) => throw new NotSupportedException();
         public IBrowser AttachToTID(int nTid) => throw new NotSupportedException();
         public IBrowser FindHostedBrowser(params object[] pVarArgs) => throw new NotSupportedException();
+        public uint searchTimeout { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public uint loadTimeout { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public int lastError => throw new NotSupportedException();
+        public bool loadTimeoutIsError { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public bool useRegExp { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public int OK_ERROR => throw new NotSupportedException();
+        public int FAIL_ERROR => throw new NotSupportedException();
+        public int INVALID_ARG_ERROR => throw new NotSupportedException();
+        public int LOAD_TIMEOUT_ERROR => throw new NotSupportedException();
+        public int INDEX_OUT_OF_BOUND_ERROR => throw new NotSupportedException();
+        public int BROWSER_CONNECTION_LOST_ERROR => throw new NotSupportedException();
+        public bool useHardwareInputEvents { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public int INVALID_OPERATION_ERROR => throw new NotSupportedException();
+        public int NOT_FOUND_ERROR => throw new NotSupportedException();
+        public string IEVersion => throw new NotSupportedException();
+        public string productVersion => throw new NotSupportedException();
+        public string productName => throw new NotSupportedException();
+        public IBrowser foregroundBrowser => throw new NotSupportedException();
+        public bool isRegistered => throw new NotSupportedException();
+        public string registeredTo => throw new NotSupportedException();
+        public string registrationCode => throw new NotSupportedException();
+        public bool closeBrowserPopups { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public bool asyncHtmlEvents { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
+        public bool useWildcards { get => throw new NotSupportedException(); set => throw new NotSupportedException(); }
     }
 }
