@@ -8,7 +8,7 @@ namespace TwebstLib
     /// goes through the native object, so the Guid, inheritance and DispIds must match the
     /// registered library exactly or late-bound and early-bound calls reach the wrong member.
     /// </summary>
-    [Guid("FD8D5B0F-8DEA-4093-8BAB-D8548CBEA558"), TypeLibType(4288)]
+    [Guid("FD8D5B0F-8DEA-4093-8BAB-D8548CBEA558"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport]
     public interface IBrowserVba : IBrowser
     {
@@ -153,27 +153,27 @@ namespace TwebstLib
         bool isTabActive { [MethodImpl(MethodImplOptions.InternalCall), DispId(30)] get; }
 
         /// <summary>
-        /// TypeLibFunc(0x40) marks these members hidden in the type library; they stay callable,
+        /// TypeLibFuncFlags.FHidden marks these members hidden in the type library; they stay callable,
         /// but browsers of the library may not list them.
         /// </summary>
-        [TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)]
         void SaveThumbnail([MarshalAs(UnmanagedType.BStr), In] string bstrImgFileName, [In] int width, [In] int height);
 
-        [TypeLibFunc(0x40), DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall)]
         void SaveSnapshot([MarshalAs(UnmanagedType.BStr), In] string bstrImgFileName);
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void ActivateTab();
 
-        [DispId(0x24), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)]
+        [DispId(0x24), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IFrameList FindAllModelessHtmlDialogs([In] params object[] pVarArgs);
 
         [DispId(0x25)]
-        bool isValid { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25), TypeLibFunc(0x40)] get; }
+        bool isValid { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x25), TypeLibFunc(TypeLibFuncFlags.FHidden)] get; }
 
         [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x26), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x26), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         IElement FindElementByXPath([MarshalAs(UnmanagedType.BStr), In] string bstrXPath);
 
         /// <summary>
@@ -228,10 +228,10 @@ namespace TwebstLib
         IBrowserVba activeTabVba { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6d)] [return: MarshalAs(UnmanagedType.Interface)] get; }
 
         [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x70), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x70), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         IFrameListVba FindAllModelessHtmlDialogsVba([MarshalAs(UnmanagedType.BStr), In] string bstrCond);
 
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x71), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x71), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IElementVba FindElementByXPathVba([MarshalAs(UnmanagedType.BStr), In] string bstrXPath);
     }

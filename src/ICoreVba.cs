@@ -11,7 +11,7 @@ namespace TwebstLib
     /// breaking the vtable that callers bind to.
     /// </summary>
     [Guid("AD787245-2BD3-447F-BA19-3466A1A66A02")]
-    [TypeLibType(4288)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport()]
     public interface ICoreVba : TwebstLib.ICore
     {
@@ -268,12 +268,12 @@ namespace TwebstLib
         }
 
         /// <summary>
-        /// TypeLibFunc(64) marks this member hidden, so object browsers and IntelliSense do not
+        /// TypeLibFuncFlags.FHidden marks this member hidden, so object browsers and IntelliSense do not
         /// list it, although it can still be called.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(42)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void Register([In()] [MarshalAs(UnmanagedType.BStr)] string bstrRegTo, [In()] [MarshalAs(UnmanagedType.BStr)] string bstrRegCode);
 
         /// <summary>
@@ -322,22 +322,22 @@ namespace TwebstLib
         }
 
         /// <summary>
-        /// Hidden member, as the TypeLibFunc(64) attribute marks it.
+        /// Hidden member, as TypeLibFuncFlags.FHidden marks it.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(31)]
         TwebstLib.IBrowser AttachToPID([In()] int nPid);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(32)]
         TwebstLib.IBrowser AttachToTID([In()] int nTid);
 
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc(64)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         [DispId(36)]
         TwebstLib.IBrowser FindHostedBrowser([In()] params object[] pVarArgs);
@@ -349,12 +349,12 @@ namespace TwebstLib
         bool useWildcards
         {
             [MethodImpl(MethodImplOptions.InternalCall)]
-            [TypeLibFunc(64)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
             get;
 
             [MethodImpl(MethodImplOptions.InternalCall)]
             [param: In()]
-            [TypeLibFunc(64)]
+            [TypeLibFunc(TypeLibFuncFlags.FHidden)]
             set;
         }
 

@@ -9,7 +9,7 @@ namespace TwebstLib
     /// Entry point for starting, finding and attaching to browsers; the same Guid and DispId rules
     /// apply as for the browser interface.
     /// </summary>
-    [Guid("61273025-3E37-4FE7-AF81-D2785541D39A"), TypeLibType(0x10c0)]
+    [Guid("61273025-3E37-4FE7-AF81-D2785541D39A"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual)]
     [ComImport]
     public interface ICore
     {
@@ -136,7 +136,7 @@ namespace TwebstLib
         /// <summary>
         /// Hidden in the type library; both arguments are passed as BStr strings.
         /// </summary>
-        [DispId(0x2a), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)]
+        [DispId(0x2a), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void Register([MarshalAs(UnmanagedType.BStr), In] string bstrRegTo, [MarshalAs(UnmanagedType.BStr), In] string bstrRegCode);
 
         [DispId(40)]
@@ -152,20 +152,20 @@ namespace TwebstLib
         /// Attaches by process id or thread id; these, like FindHostedBrowser, are hidden type
         /// library members.
         /// </summary>
-        [TypeLibFunc(0x40), DispId(0x1f), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0x1f), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IBrowser AttachToPID([In] int nPid);
 
-        [DispId(0x20), TypeLibFunc(0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x20), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IBrowser AttachToTID([In] int nTid);
 
         [return: MarshalAs(UnmanagedType.Interface)]
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x24), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         IBrowser FindHostedBrowser([In] params object[] pVarArgs);
 
         [DispId(0x25)]
-        bool useWildcards { [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)] get; [param: In] [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(0x40)] set; }
+        bool useWildcards { [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)] get; [param: In] [DispId(0x25), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)] set; }
     }
 
     /// <summary>
