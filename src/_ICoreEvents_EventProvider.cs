@@ -8,9 +8,9 @@ namespace TwebstLib {
     // 
     // This class supports the event infrastructure for the _ICoreEvents interface.
     // You use it as follows:
-    // 1. Instantiate it, passing to the constructor an object that supports IConectionPointContainer.
-    // 2. Call its Advise method, to connect to the connection point container.
-    // 3. Call its Unadvise method, to disconnect.
+    // 1. Instantiate it, passing to the constructor an object that supports IConnectionPointContainer.
+    // 2. Add a CancelRequest handler, which advises a sink on the connection point.
+    // 3. Remove the handler, which unadvises that sink.
     // 
     internal sealed partial class _ICoreEvents_EventProvider : _ICoreEvents_Event, IDisposable {
         // This object supports the IConnectionPointContainer interface and
@@ -50,20 +50,20 @@ namespace TwebstLib {
                     }
 
                     // Create a new sink.
-                    _ICoreEvents_SinkHelper EventSink_Renamed = new _ICoreEvents_SinkHelper();
+                    _ICoreEvents_SinkHelper EventSink = new _ICoreEvents_SinkHelper();
                 
                     // Advise the connection point.
                     int Cookie = 0;
                     // The sink is stored only after Advise succeeds, so a failed Advise leaves the
                     // list unchanged. The cookie is kept for the matching Unadvise.
-                    m_ConnectionPoint.Advise(EventSink_Renamed, out Cookie);
+                    m_ConnectionPoint.Advise(EventSink, out Cookie);
                 
                     // Initialize the sink.
-                    EventSink_Renamed.m_dwCookie = Cookie;
-                    EventSink_Renamed.m_CancelRequestDelegate = value;
+                    EventSink.m_dwCookie = Cookie;
+                    EventSink.m_CancelRequestDelegate = value;
                 
                     // Add it to the sink array.
-                    m_aEventSinkHelpers.Add(EventSink_Renamed);
+                    m_aEventSinkHelpers.Add(EventSink);
                 }
             }
             remove {
@@ -100,7 +100,7 @@ namespace TwebstLib {
 
         // 
         // Instantiate this Provider by passing to it the object that supports the
-        // IConnectionPointContainer interface and can be quried for connection point interfaces.
+        // IConnectionPointContainer interface and can be queried for connection point interfaces.
         // 
         public _ICoreEvents_EventProvider(Object container) {
             // The cast throws if the object does not implement IConnectionPointContainer.
