@@ -153,8 +153,8 @@ namespace TwebstLib
         bool isTabActive { [MethodImpl(MethodImplOptions.InternalCall), DispId(30)] get; }
 
         /// <summary>
-        /// TypeLibFuncFlags.FHidden marks these members hidden in the type library; they stay callable,
-        /// but browsers of the library may not list them.
+        /// TypeLibFuncFlags.FHidden marks these members hidden in the type library; they stay
+        /// callable, but browsers of the library may not list them.
         /// </summary>
         [TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)]
         void SaveThumbnail([MarshalAs(UnmanagedType.BStr), In] string bstrImgFileName, [In] int width, [In] int height);

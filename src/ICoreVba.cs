@@ -268,8 +268,8 @@ namespace TwebstLib
         }
 
         /// <summary>
-        /// TypeLibFuncFlags.FHidden marks this member hidden, so object browsers and IntelliSense do not
-        /// list it, although it can still be called.
+        /// TypeLibFuncFlags.FHidden marks this member hidden, so object browsers and IntelliSense
+        /// do not list it, although it can still be called.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(42)]
